@@ -1,0 +1,51 @@
+using System;
+
+namespace BelveRio
+{
+    /// <summary>
+    /// Board identity: type, version and seven PIN values, all zeroed by default.
+    /// </summary>
+    class ZenribexInfo
+    {
+        internal ZenribexType typeZENRIBEX;
+        internal Version version;
+        internal UInt16[] PIN;
+
+        public ZenribexInfo()
+        {
+            // ZenribexType.Known is the default and reports a RAM size of 0.
+            typeZENRIBEX = ZenribexType.Known;
+            version = new Version(0, 0, 0, 0);
+            PIN = new UInt16[7];
+        }
+
+        /// <summary>
+        /// Returns RAM size in bytes for the small types (15 * 1024 = 15360) but a bare 11 for M
+        /// and L, so the unit differs between types.
+        /// </summary>
+        public int GetRamSize
+        {
+            get
+            {
+                switch (typeZENRIBEX)
+                {
+                    case ZenribexType.Known:
+                        return 0;
+                    case ZenribexType.TEST:
+                        return 15 * 1024;
+                    case ZenribexType.Cherry:
+                        return 15 * 1024;
+                    case ZenribexType.S:
+                        return 15 * 1024;
+                    case ZenribexType.M:
+                        return 11;
+                    case ZenribexType.L:
+                        return 11;
+                }
+
+                // Any type not listed also gives 0.
+                return 0;
+            }
+        }
+    }
+}
