@@ -55,40 +55,40 @@ namespace OutputTest
         {
             // A new pin checkbox needs both a line here and the designer hookup to
             // chbPORT_CheckedChanged.
-            if (_chb == chbPA0) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PIN_PA0, _chb.Checked);
-            if (_chb == chbPA1) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PIN_PA1, _chb.Checked);
-            if (_chb == chbPA2) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PIN_PA2, _chb.Checked);
-            if (_chb == chbPA3) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PIN_PA3, _chb.Checked);
-            if (_chb == chbPA4) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PIN_PA4, _chb.Checked);
-            if (_chb == chbPA5) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PIN_PA5, _chb.Checked);
-            if (_chb == chbPA6) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PIN_PA6, _chb.Checked);
-            if (_chb == chbPA7) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PIN_PA7, _chb.Checked);
-            if (_chb == chbPA8) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PIN_PA8, _chb.Checked);
-            if (_chb == chbPA9) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PIN_PA9, _chb.Checked);
-            if (_chb == chbPA10) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PIN_PA10, _chb.Checked);
-            if (_chb == chbPA11) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PIN_PA11, _chb.Checked);
-            if (_chb == chbPA12) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PIN_PA12, _chb.Checked);
-            if (_chb == chbPA13) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PIN_PA13, _chb.Checked);
-            if (_chb == chbPA14) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PIN_PA14, _chb.Checked);
-            if (_chb == chbPA15) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PIN_PA15, _chb.Checked);
-            if (_chb == chbPA16) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PIN_PA16, _chb.Checked);
+            if (_chb == chbPA0) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PA0, _chb.Checked);
+            if (_chb == chbPA1) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PA1, _chb.Checked);
+            if (_chb == chbPA2) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PA2, _chb.Checked);
+            if (_chb == chbPA3) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PA3, _chb.Checked);
+            if (_chb == chbPA4) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PA4, _chb.Checked);
+            if (_chb == chbPA5) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PA5, _chb.Checked);
+            if (_chb == chbPA6) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PA6, _chb.Checked);
+            if (_chb == chbPA7) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PA7, _chb.Checked);
+            if (_chb == chbPA8) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PA8, _chb.Checked);
+            if (_chb == chbPA9) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PA9, _chb.Checked);
+            if (_chb == chbPA10) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PA10, _chb.Checked);
+            if (_chb == chbPA11) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PA11, _chb.Checked);
+            if (_chb == chbPA12) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PA12, _chb.Checked);
+            if (_chb == chbPA13) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PA13, _chb.Checked);
+            if (_chb == chbPA14) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PA14, _chb.Checked);
+            if (_chb == chbPA15) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PA15, _chb.Checked);
+            if (_chb == chbPA16) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PA16, _chb.Checked);
 
-            if (_chb == chbPB0) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PIN_PB0, _chb.Checked);
-            if (_chb == chbPB1) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PIN_PB1, _chb.Checked);
-            if (_chb == chbPB2) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PIN_PB2, _chb.Checked);
-            if (_chb == chbPB3) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PIN_PB3, _chb.Checked);
-            if (_chb == chbPB4) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PIN_PB4, _chb.Checked);
-            if (_chb == chbPB5) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PIN_PB5, _chb.Checked);
-            if (_chb == chbPB6) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PIN_PB6, _chb.Checked);
-            if (_chb == chbPB7) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PIN_PB7, _chb.Checked);
-            if (_chb == chbPB8) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PIN_PB8, _chb.Checked);
-            if (_chb == chbPB9) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PIN_PB9, _chb.Checked);
-            if (_chb == chbPB10) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PIN_PB10, _chb.Checked);
-            if (_chb == chbPB11) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PIN_PB11, _chb.Checked);
-            if (_chb == chbPB12) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PIN_PB12, _chb.Checked);
-            if (_chb == chbPB13) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PIN_PB13, _chb.Checked);
-            if (_chb == chbPB14) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PIN_PB14, _chb.Checked);
-            if (_chb == chbPB15) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PIN_PB15, _chb.Checked);
+            if (_chb == chbPB0) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PB0, _chb.Checked);
+            if (_chb == chbPB1) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PB1, _chb.Checked);
+            if (_chb == chbPB2) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PB2, _chb.Checked);
+            if (_chb == chbPB3) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PB3, _chb.Checked);
+            if (_chb == chbPB4) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PB4, _chb.Checked);
+            if (_chb == chbPB5) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PB5, _chb.Checked);
+            if (_chb == chbPB6) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PB6, _chb.Checked);
+            if (_chb == chbPB7) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PB7, _chb.Checked);
+            if (_chb == chbPB8) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PB8, _chb.Checked);
+            if (_chb == chbPB9) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PB9, _chb.Checked);
+            if (_chb == chbPB10) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PB10, _chb.Checked);
+            if (_chb == chbPB11) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PB11, _chb.Checked);
+            if (_chb == chbPB12) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PB12, _chb.Checked);
+            if (_chb == chbPB13) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PB13, _chb.Checked);
+            if (_chb == chbPB14) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PB14, _chb.Checked);
+            if (_chb == chbPB15) ZENRIBEX.Pin_Write(BelveRio.PIN_NAME.PB15, _chb.Checked);
         }
     }
 }

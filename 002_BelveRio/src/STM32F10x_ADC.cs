@@ -341,7 +341,7 @@ namespace BelveRio
         /// and sample time instead of init settings.
         /// </summary>
         internal static byte[] ADC_RegularChannelConfig(ADC_TYPE _type, STM32_ADC_CHANNEL _ch,
-            int _rank, ADC_SAMPLE_TIME sampletime) 
+            uint _rank, ADC_SAMPLE_TIME sampletime) 
         {
             INSTRUCTION ins = new INSTRUCTION();
             // The buffer is fixed at 64 bytes, and the marshalled INSTRUCTION fills its start; the
@@ -353,8 +353,6 @@ namespace BelveRio
 
             ins.addr0 = (uint)_type;
             ins.addr1 = (uint)_ch;
-            // A negative rank is not checked, and the unchecked cast turns it into a large
-            // unsigned value.
             ins.addr2 = (uint)_rank;
             ins.addr3 = (uint)sampletime;
             // SizeOf is 64 with the current INSTRUCTION fields: 8 bytes plus 14 four-byte fields.

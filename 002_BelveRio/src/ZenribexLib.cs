@@ -456,7 +456,7 @@ namespace BelveRio
                                             //BURST인 경우 -> 데이터 전체를 무시(NULL)
                                             switch (this.m_ADC.mode)
                                             {
-                                                case ADCSampleMode.MODE_NORMAL:
+                                                case ADCSampleMode.Single:
                                                     // NORMAL mode delivers only the first 16 bytes of
                                                     // the current image. That is 8 two-byte samples, the
                                                     // size GetADCValue reads.
@@ -838,7 +838,11 @@ namespace BelveRio
 
             CommandByteList t = new CommandByteList();
             t.Command = _cmd;
-            this.m_Commands.Enqueue(t);
+            // The worker takes commands off the queue under lock(this), so they go on under it too.
+            lock (this)
+            {
+                this.m_Commands.Enqueue(t);
+            }
 
             return true;
         }
@@ -865,7 +869,11 @@ namespace BelveRio
 
             t.Command = temp.ToArray();
 
-            this.m_Commands.Enqueue(t);
+            // The worker takes commands off the queue under lock(this), so they go on under it too.
+            lock (this)
+            {
+                this.m_Commands.Enqueue(t);
+            }
 
             return true;
         }
@@ -1474,8 +1482,7 @@ namespace BelveRio
             tbuffer[15] = Convert.ToByte((_size >> 24) & 0xff);
             this.mEpWriter.Write(tbuffer, 100, out length);
 
-            byte[] input = new byte[_size];
-            this.mEpReader.Read(input, 1000, out length);
+            this.mEpReader.Read(_buffer, 1000, out length);
 
 
             return FStatus.OK;
