@@ -19,7 +19,7 @@ namespace BoardStandIn
         /// Rank groups the DMA moves on before each read-all answer; the DMA buffer is meant to
         /// hold more.
         /// </summary>
-        public const int GroupsPerReadAll = 6;
+        private const int GroupsPerReadAll = 6;
 
         public static readonly ZenribexBoard Instance = new ZenribexBoard();
 
