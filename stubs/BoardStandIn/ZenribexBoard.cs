@@ -137,6 +137,12 @@ namespace BoardStandIn
             return BitConverter.ToUInt32(_packet, 8 + (_index * 4));
         }
 
+        private static void PutBigEndian(byte[] _to, int _at, uint _value)
+        {
+            _to[_at] = (byte)(_value >> 8);
+            _to[_at + 1] = (byte)_value;
+        }
+
         private void Answer(byte[] _data, int _start, int _size)
         {
             for (int i = 0; i < _size; i++)
@@ -189,16 +195,13 @@ namespace BoardStandIn
                     this.SetLatch(port, (ushort)(this.latches[port] & ~pins));
                     break;
                 case 5:
-                    ushort level = this.PortLevel(_packet[8]);
-                    answer[0] = (byte)(level >> 8);
-                    answer[1] = (byte)level;
+                    PutBigEndian(answer, 0, this.PortLevel(_packet[8]));
                     this.Answer(answer, 0, 64);
                     break;
                 case 18:
                     for (int p = 0; p < 3; p++)
                     {
-                        answer[2 * p] = (byte)(this.PortLevel(p) >> 8);
-                        answer[(2 * p) + 1] = (byte)this.PortLevel(p);
+                        PutBigEndian(answer, 2 * p, this.PortLevel(p));
                     }
                     this.Answer(answer, 0, 64);
                     break;
@@ -254,11 +257,8 @@ namespace BoardStandIn
             // Status and trailer: the wrap count in bytes 6..7 and the samples left in this pass in
             // bytes 8..9, both big-endian.
             byte[] status = new byte[64];
-            uint left = this.dmaCount - this.dmaDone;
-            status[6] = (byte)(this.dmaWraps >> 8);
-            status[7] = (byte)this.dmaWraps;
-            status[8] = (byte)(left >> 8);
-            status[9] = (byte)left;
+            PutBigEndian(status, 6, this.dmaWraps);
+            PutBigEndian(status, 8, this.dmaCount - this.dmaDone);
             this.Answer(status, 0, 64);
             this.Answer(this.Ram, 0, RamSize);
             this.Answer(status, 0, 64);
