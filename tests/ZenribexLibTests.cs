@@ -205,6 +205,13 @@ namespace Tests
                 Assert.Equal(3000, samples[1]);
                 Assert.Equal(new ushort[] { 1000, 3000, 1000, 3000, 1000, 3000, 1000, 3000 }, lib.GetADCValue(ADCChannel._1));
 
+                // Pins read while sampling runs keep their own reply, not the next poll's status.
+                this.board.PinLevels[0] = 0x0100;
+                for (int i = 0; i < 3; i++)
+                {
+                    Assert.Equal(0x0100, lib.ReadPA());
+                }
+
                 Assert.Equal(FStatus.OK, lib.DisableADC());
                 int polls = this.board.Packets.Count(p => p[0] == 0x61);
                 Thread.Sleep(100);
@@ -212,6 +219,7 @@ namespace Tests
             }
             finally
             {
+                this.board.PinLevels[0] = 0;
                 lib.Close();
             }
         }

@@ -1,7 +1,7 @@
 namespace BelveRio
 {
     /// <summary>
-    /// Holds one decoded response: command, function byte and the raw payload array as given.
+    /// Holds one decoded response: command, function byte and its own copy of the raw payload.
     /// </summary>
     class ResponseInfo
     {
@@ -13,7 +13,7 @@ namespace BelveRio
         {
             cmd = _cmd;
             func = _func;
-            data = _d;
+            data = (byte[])_d.Clone();
         }
     }
 }

@@ -522,8 +522,7 @@ namespace BelveRio
                                 {
                                     if ((returnVal = this.mEpReader.Read(sbuffer, 0, 64, 1000, out lengthrx)) == ErrorCode.Success)
                                     {
-                                        // sbuffer is reused on every read, so the stored response
-                                        // only stays valid if ResponseInfo keeps its own copy.
+                                        // sbuffer is reused on every read; ResponseInfo keeps its own copy.
                                         m_ResponseList.Add(new ResponseInfo((Command1)o.Command[0],
                                                                              o.Command[1],
                                                                              sbuffer));
