@@ -318,8 +318,8 @@ namespace BelveRio
                 {
                     int lengthrx;
                     ErrorCode returnVal;
-                    // Endpoint traffic, the ADC state and the queue are all touched under
-                    // lock(this), so the ADC poll and command sends never overlap on the USB pipe.
+                    // Endpoint traffic and the ADC state are touched under lock(this), so the ADC
+                    // poll and command sends never overlap on the USB pipe; the queue has its own lock.
                     lock (this)
                     {
                         //close 시도시 ADC도 닫는다.
@@ -500,7 +500,9 @@ namespace BelveRio
                             // The command is peeked and only removed after it is sent, so
                             // CommandCount stays nonzero until the board has it. WaitStandby
                             // depends on this.
-                            CommandByteList o = this.m_Commands.Peek();
+                            CommandByteList o;
+                            lock (this.m_Commands)
+                                o = this.m_Commands.Peek();
                             if (null == o || null == o.Command)
                                 continue;
                             // A write failure is only traced; the command is still dequeued and
@@ -540,7 +542,8 @@ namespace BelveRio
                                 }
                             }
 
-                            this.m_Commands.Dequeue();
+                            lock (this.m_Commands)
+                                this.m_Commands.Dequeue();
 
                             
                         }
@@ -837,8 +840,8 @@ namespace BelveRio
 
             CommandByteList t = new CommandByteList();
             t.Command = _cmd;
-            // The worker takes commands off the queue under lock(this), so they go on under it too.
-            lock (this)
+            // The queue's own lock guards it against the worker, which holds lock(this) for its whole pass.
+            lock (this.m_Commands)
             {
                 this.m_Commands.Enqueue(t);
             }
@@ -868,8 +871,8 @@ namespace BelveRio
 
             t.Command = temp.ToArray();
 
-            // The worker takes commands off the queue under lock(this), so they go on under it too.
-            lock (this)
+            // The queue's own lock guards it against the worker, which holds lock(this) for its whole pass.
+            lock (this.m_Commands)
             {
                 this.m_Commands.Enqueue(t);
             }
