@@ -46,10 +46,20 @@ namespace Tests
             Assert.Single(new ZenribexLibs().ZenribexS);
         }
 
+        /// <summary>
+        /// The GPIO_Init packets that float a pin among the packets taken from _from to _to.
+        /// </summary>
+        private int FloatPackets(int _from, int _to)
+        {
+            return this.board.Packets.Skip(_from).Take(_to - _from).Count(p => p[0] == 26 && p[1] == 2 && p[3] == 0x04);
+        }
+
         [Fact]
         public void OpenReadsTheBoardInfoAndCloseReleasesIt()
         {
+            int opening = this.board.Packets.Count;
             ZenribexLib lib = OpenBoard(0);
+            int closing = this.board.Packets.Count;
             try
             {
                 Assert.Equal(ZenribexType.S, lib.GetZeroType());
@@ -59,6 +69,8 @@ namespace Tests
             {
                 lib.Close();
             }
+            // Close floats every pin, as InitZenribex did, before the worker stops.
+            Assert.Equal(this.FloatPackets(opening, closing), this.FloatPackets(closing, this.board.Packets.Count));
             Assert.False(lib.IsOpened);
             Assert.Equal(FStatus.ERROR, lib.PORT_DirOutputALL());
             lib.Dispose();
@@ -67,6 +79,13 @@ namespace Tests
             Assert.Equal(FStatus.ERROR, other.Open(0x5754, 0x0102));
             Assert.Equal(ZenribexType.Known, other.GetZeroType());
             other.Dispose();
+
+            // Without InitZenribex no worker runs, and Close still returns.
+            ZenribexLib unstarted = new ZenribexLib();
+            Assert.Equal(FStatus.OK, unstarted.Open());
+            Thread closer = new Thread(unstarted.Close) { IsBackground = true };
+            closer.Start();
+            Assert.True(closer.Join(5000));
         }
 
         [Fact]
@@ -160,10 +179,10 @@ namespace Tests
         }
 
         /// <summary>
-        /// Starts sampling channels 1 and 2 and gathers what ADCReceived delivers until _bytes
-        /// bytes have come.
+        /// Starts sampling _channels and gathers what ADCReceived delivers until _bytes bytes
+        /// have come.
         /// </summary>
-        private static List<ushort> Sample(ZenribexLib _lib, int _bytes)
+        private static List<ushort> Sample(ZenribexLib _lib, ADCChannel _channels, int _bytes)
         {
             List<ushort> samples = new List<ushort>();
             ManualResetEvent enough = new ManualResetEvent(false);
@@ -181,7 +200,7 @@ namespace Tests
                     }
                 }
             };
-            Assert.Equal(FStatus.OK, _lib.InitADC(ADCChannel._1 | ADCChannel._2, ADCSpeed1._47K619Hz));
+            Assert.Equal(FStatus.OK, _lib.InitADC(_channels, ADCSpeed1._47K619Hz));
             Assert.True(enough.WaitOne(10000));
             lock (samples)
             {
@@ -200,7 +219,7 @@ namespace Tests
             ZenribexLib lib = OpenBoard(2400);
             try
             {
-                List<ushort> samples = Sample(lib, 16);
+                List<ushort> samples = Sample(lib, ADCChannel._1 | ADCChannel._2, 16);
                 Assert.Equal(1000, samples[0]);
                 Assert.Equal(3000, samples[1]);
                 Assert.Equal(new ushort[] { 1000, 3000, 1000, 3000, 1000, 3000, 1000, 3000 }, lib.GetADCValue(ADCChannel._1));
@@ -224,19 +243,24 @@ namespace Tests
             }
         }
 
-        [Fact]
-        public void AdcStreamStaysInStepAcrossDmaWraps()
+        [Theory]
+        // 240 bytes hold 60 sample pairs, so the circular DMA wraps every ten polls.
+        [InlineData(240, ADCChannel._1 | ADCChannel._2)]
+        // 250 bytes hold no whole number of three-sample groups.
+        [InlineData(250, ADCChannel._1 | ADCChannel._2 | ADCChannel._3)]
+        public void AdcStreamStaysInStepAcrossDmaWraps(int _size, ADCChannel _channels)
         {
             this.board.AnalogLevels[0] = 7;
             this.board.AnalogLevels[1] = 9;
-            // 240 bytes hold 60 sample pairs, so the circular DMA wraps every ten polls.
-            ZenribexLib lib = OpenBoard(240);
+            this.board.AnalogLevels[2] = 11;
+            ZenribexLib lib = OpenBoard((ushort)_size);
             try
             {
-                List<ushort> samples = Sample(lib, 3 * 240);
+                List<ushort> samples = Sample(lib, _channels, 3 * _size);
+                int count = lib.GetADCChannelCount();
                 for (int i = 0; i < samples.Count; i++)
                 {
-                    Assert.Equal(i % 2 == 0 ? 7 : 9, samples[i]);
+                    Assert.Equal(7 + (2 * (i % count)), samples[i]);
                 }
                 Assert.Equal(0, lib.GetADCOverFlowCount);
             }
@@ -300,7 +324,7 @@ namespace Tests
                 expected[i] = (byte)(i * 3 + 1);
             }
             Buffer.BlockCopy(expected, 0, this.board.Ram, 5000, 64);
-            ZenribexLib lib = OpenBoard(0);
+            ZenribexLib lib = OpenBoard(2400);
             try
             {
                 byte[] read;
@@ -308,6 +332,16 @@ namespace Tests
                 Assert.Equal(expected, read);
                 Assert.Equal(FStatus.OK, lib.ReadMemoryDirect(5000, 64, out read));
                 Assert.Equal(expected, read);
+
+                // While the worker polls the ADC, each read still gets its own reply.
+                Sample(lib, ADCChannel._1 | ADCChannel._2, 16);
+                for (int i = 0; i < 3; i++)
+                {
+                    lib.ReadMemory(5000, 64, out read);
+                    Assert.Equal(expected, read);
+                    lib.ReadMemoryDirect(5000, 64, out read);
+                    Assert.Equal(expected, read);
+                }
             }
             finally
             {

@@ -20,8 +20,7 @@ namespace BelveRio
         }
 
         /// <summary>
-        /// Returns RAM size in bytes for the small types (15 * 1024 = 15360) but a bare 11 for M
-        /// and L, so the unit differs between types.
+        /// Returns RAM size in bytes: 15 * 1024 = 15360 for the small types, 11 * 1024 for M and L.
         /// </summary>
         public int GetRamSize
         {
@@ -38,9 +37,9 @@ namespace BelveRio
                     case ZenribexType.S:
                         return 15 * 1024;
                     case ZenribexType.M:
-                        return 11;
+                        return 11 * 1024;
                     case ZenribexType.L:
-                        return 11;
+                        return 11 * 1024;
                 }
 
                 // Any type not listed also gives 0.

@@ -220,6 +220,8 @@ namespace BelveRio
                     // Free the managed objects here.
                     m_Instruction = null;
                     m_LastRx = null;
+                    // The static event would otherwise keep this object alive.
+                    UsbDevice.UsbErrorEvent -= this.UsbDevice_UsbErrorEvent;
                 }
 
                 // Free the unmanaged objects here.
@@ -568,7 +570,8 @@ namespace BelveRio
                 Thread.Sleep(1);
         }
         /// <summary>
-        /// UsbErrorEvent is static in LibUsbDotNet, so errors from any device reach every ZenribexLib.
+        /// UsbErrorEvent is static in LibUsbDotNet, so errors from any device reach every ZenribexLib
+        /// not yet disposed.
         /// The worker is aborted and the device reference dropped; the endpoints stay set.
         /// </summary>
         private void UsbDevice_UsbErrorEvent(object sender, UsbError e)
@@ -654,6 +657,8 @@ namespace BelveRio
             // DisableAll waits for the queue, so the remap command above is sent before it
             // returns.
             this.DisableAll();
+            // DisableAll queues the pin floats last; they are sent before the worker stops.
+            this.WaitStandby();
 
             this.IsOpened = false;
             //쓰레드 종료
@@ -881,12 +886,12 @@ namespace BelveRio
         }
 
         /// <summary>
-        /// Busy-waits in 1 ms steps until the worker has sent every queued command. It never
-        /// returns if the worker thread is not running and commands are queued.
+        /// Busy-waits in 1 ms steps until the worker has sent every queued command. Without a
+        /// running worker it returns at once and the commands stay queued.
         /// </summary>
         public void WaitStandby()
         {
-            while (this.CommandCount > 0)
+            while ((this.CommandCount > 0) && (this.threadADD != null) && this.threadADD.IsAlive)
             {
                 Thread.Sleep(1);
             }
@@ -1153,11 +1158,12 @@ namespace BelveRio
                 return FStatus.ERROR;
             }
 
-            // The buffer size is rounded down to a whole number of channel samples. Example: 1000
-            // bytes with 3 channels becomes 999. The rounded value is kept for later calls.
+            // The buffer size is rounded down to a whole number of 2-byte channel samples, the
+            // size the DMA is given. Example: 1000 bytes with 3 channels becomes 996. The rounded
+            // value is kept for later calls.
             this.m_ADC.iChannelCount = _start.Length;
-            this.m_ADC.m_DataByteSize = this.m_ADC.m_DataByteSize / this.m_ADC.iChannelCount;
-            this.m_ADC.m_DataByteSize = this.m_ADC.m_DataByteSize * this.m_ADC.iChannelCount;
+            this.m_ADC.m_DataByteSize = this.m_ADC.m_DataByteSize / (2 * this.m_ADC.iChannelCount);
+            this.m_ADC.m_DataByteSize = this.m_ADC.m_DataByteSize * (2 * this.m_ADC.iChannelCount);
 
             // The overflow total restarts for every new ADC setup.
             this.m_ADC.iTotalOverCount = 0;
@@ -1398,12 +1404,13 @@ namespace BelveRio
         public FStatus DisableADC()
         {
             // Handshake with the worker thread: it clears IsOpened at its next pass. Without a
-            // running worker this loop never ends.
+            // running worker the ADC is marked closed here.
             this.m_ADC.TryClose = true;
-            while (this.m_ADC.IsOpened)
+            while (this.m_ADC.IsOpened && (this.threadADD != null) && this.threadADD.IsAlive)
             {
                 Thread.Sleep(10);
             }
+            this.m_ADC.IsOpened = false;
 
             this.m_ADC.TryClose = false;
 
@@ -1438,8 +1445,8 @@ namespace BelveRio
             DMA_InitStructure.DMA_MemoryBaseAddr = (uint)0;
             DMA_InitStructure.DMA_DIR_PeripheralDST = DMA_DIR.DMA_DIR_PeripheralSRC;
 
-            // Transfer count in 16-bit samples, rounded down to whole channel groups. Example: 999
-            // bytes with 3 channels gives 499 samples, then 166 * 3 = 498.
+            // Transfer count in 16-bit samples, rounded down to whole channel groups. Example: 996
+            // bytes with 3 channels gives 498 samples, and 166 * 3 = 498.
             uint num = (uint)(this.m_ADC.m_DataByteSize / 2 / this.m_ADC.iChannelCount * this.m_ADC.iChannelCount);
 
             DMA_InitStructure.DMA_BufferSize = num;
@@ -1458,8 +1465,8 @@ namespace BelveRio
             return FStatus.OK;
         }
         /// <summary>
-        /// Goes straight to the endpoints, skipping the queue and the worker's lock. Callers must
-        /// make sure the worker is idle, as the timing methods do with WaitStandby.
+        /// Goes straight to the endpoints, skipping the queue. The request and its reply go under
+        /// the worker's lock, so an ADC poll cannot take the reply.
         /// </summary>
         public FStatus ReadMemoryDirect(uint _start, uint _size, out byte[] _buffer)
         {
@@ -1482,15 +1489,19 @@ namespace BelveRio
             tbuffer[13] = Convert.ToByte((_size >> 8) & 0xff);
             tbuffer[14] = Convert.ToByte((_size >> 16) & 0xff);
             tbuffer[15] = Convert.ToByte((_size >> 24) & 0xff);
-            this.mEpWriter.Write(tbuffer, 100, out length);
+            lock (this)
+            {
+                this.mEpWriter.Write(tbuffer, 100, out length);
 
-            this.mEpReader.Read(_buffer, 1000, out length);
+                this.mEpReader.Read(_buffer, 1000, out length);
+            }
 
 
             return FStatus.OK;
         }
         /// <summary>
-        /// The request goes through the queue, then the reply is read here until _size bytes arrive
+        /// Commands already queued are sent first. The request is then written and the reply read
+        /// here, under the worker's lock so an ADC poll cannot take it, until _size bytes arrive
         /// or a read fails. On failure the rest of _buffer stays zero and OK is still returned.
         /// </summary>
         public FStatus ReadMemory(uint _start, uint _size, out byte[] _buffer)
@@ -1504,7 +1515,6 @@ namespace BelveRio
             instruction.command = 66;
             instruction.addr[0] = _start;
             instruction.addr[1] = _size;
-            this.AddCommand(instruction);
             this.WaitStandby();
 
             ErrorCode returnVal;
@@ -1512,13 +1522,17 @@ namespace BelveRio
             int lengthrx;
 
             uint readed = 0;
-            do
+            lock (this)
             {
-                if ((returnVal = this.mEpReader.Read(txrxBuffer, 1000, out lengthrx)) != ErrorCode.Success)
-                    break;
-                Buffer.BlockCopy(txrxBuffer, 0, _buffer, (int)readed, lengthrx);
-                readed += (uint)lengthrx;
-            } while (readed < _size);
+                this.mEpWriter.Write(instruction.ToByteArray().ToArray(), 1000, out lengthrx);
+                do
+                {
+                    if ((returnVal = this.mEpReader.Read(txrxBuffer, 1000, out lengthrx)) != ErrorCode.Success)
+                        break;
+                    Buffer.BlockCopy(txrxBuffer, 0, _buffer, (int)readed, lengthrx);
+                    readed += (uint)lengthrx;
+                } while (readed < _size);
+            }
 
             if (returnVal != ErrorCode.Success)
                 Trace.Write("error bytes read.:" + returnVal.ToString());

@@ -41,7 +41,7 @@ namespace BelveRio
 					_regDevice = _device;
 
 					// Open fills mUsbDevice, so after the loop this field holds only the last
-					// board that opened.
+					// board that opened, closed again below like every other.
 					if (_regDevice != null && _regDevice.Open(out mUsbDevice))
 					{
 						// Only a whole-device handle, as with libusb-win32 or WinUSB filters,
@@ -59,6 +59,13 @@ namespace BelveRio
 						// Flush drops any data still waiting on endpoint 3 so that later reads
 						// start clean.
 						usbReader.Flush();
+
+						// The handle is closed again, so ZenribexLib.Open can claim the board.
+						if (!ReferenceEquals(wholeUsbDevice, null))
+						{
+							wholeUsbDevice.ReleaseInterface(0);
+						}
+						mUsbDevice.Close();
 
 						// The reader and writer go out of scope here, and ZenribexLib gets no handle
 						// from this loop.
